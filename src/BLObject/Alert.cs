@@ -1,13 +1,10 @@
 using Foresight.Data;
 using Foresight.ServiceModel;
-using DORBERIA.ZALVITRA.Contracts.DataObjects.Attributes;
-using DORBERIA.ZALVITRA.Contracts.DataObjects.Collections;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration;
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 
-using DORBERIA.ZALVITRA.Contracts.DataObjects.Constants;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.CustomAttribute;
 using Newtonsoft.Json;

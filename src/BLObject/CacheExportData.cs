@@ -1,9 +1,6 @@
 using System;
 using System.Xml.Linq;
 using Foresight.ServiceModel;
-using Foresight;
-using Foresight.ServiceModel.Contracts;
-using Foresight.ServiceModel.Exceptions;
 using Newtonsoft.Json;
 
 namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject

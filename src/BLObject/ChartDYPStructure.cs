@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using System.Xml.Linq;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject;
-using Foresight;
 using Foresight.ServiceModel;
 using Foresight.Data;
-using Foresight.Data.Common;
-using Foresight.IO;
-using Foresight.Configuration;
 using Newtonsoft.Json;
 
 namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject

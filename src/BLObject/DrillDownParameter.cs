@@ -4,7 +4,6 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
     using System.Xml;
     using System.Xml.Linq;
     using System.Collections.Generic;
-    using Foresight;
     using Foresight.ServiceModel;
     using Newtonsoft.Json;
 

@@ -3,7 +3,6 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
     using System.Xml;
     using System.Xml.Linq;
     using System.Collections.Generic;
-    using Foresight;
     using Foresight.ServiceModel;
     using DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject;
     using Newtonsoft.Json;

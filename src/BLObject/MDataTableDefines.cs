@@ -2,7 +2,6 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
 {
     using System;
     using System.Xml.Linq;
-    using Foresight;
     using Foresight.ServiceModel;
     using Newtonsoft.Json;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using Foresight.ServiceModel;
 using ServiceModel = Foresight.ServiceModel;
-using FusionInsight.ForeCast.ConvertHelper;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.CustomAttribute;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration;

@@ -1,7 +1,6 @@
 using System.Xml.Linq;
 using Foresight.ServiceModel;
 using ServiceModel = Foresight.ServiceModel;
-using FusionInsight.ForeCast.ConvertHelper;
 using Newtonsoft.Json;
 
 namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject

@@ -1,12 +1,9 @@
 using Foresight.Data;
 using Foresight.ServiceModel;
-using DORBERIA.ZALVITRA.Contracts.DataObjects.Attributes;
-using DORBERIA.ZALVITRA.Contracts.DataObjects.Collections;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration;
 using System;
 using System.Xml.Linq;
 
-using DORBERIA.ZALVITRA.Contracts.DataObjects.Constants;
 using Newtonsoft.Json;
 namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
 {

@@ -3,7 +3,6 @@ using System.Xml.Linq;
 using Newtonsoft.Json;
 
 
-using Foresight;
 using Foresight.ServiceModel;
 using Foresight.Data;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.CustomAttribute;

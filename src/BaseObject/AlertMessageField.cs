@@ -144,7 +144,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
 
             this.WriteString(node, "VER", VER.ToString());
             this.WriteString(node, "IID", this.IID);
-            this.WriteString(node, "MessageTypeName", this.MessageName);
+            this.WriteString(node, "MessageName", this.MessageName);
             this.WriteString(node, "Description", this.Description);
             this.WriteString(node, "MessageContent", this.MessageContent);
             this.WriteInteger(node, "LevelNumber", this.LevelNumber);

@@ -13,7 +13,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
     /// 客户端看板
     /// </summary>
     [JsonObject]
-    public class BoardClient :Board
+    public class BoardClient :BoardItem
     {
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
         /// <param name="node">节点</param>
         protected override void OnXmlDeserialize(XElement node)
         {
-            // Board reads its own elements first. This override adds only the client-side fields.
+            // BoardItem reads its own elements first. This override adds only the client-side fields.
             base.OnXmlDeserialize(node);
 
             foreach (XElement element in node.Elements())

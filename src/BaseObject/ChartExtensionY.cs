@@ -1,4 +1,3 @@
-using Foresight;
 using Foresight.Data;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration;

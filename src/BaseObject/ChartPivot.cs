@@ -4,7 +4,6 @@ using DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration;
 using Newtonsoft.Json;
 using System;
 using System.Xml.Linq;
-using Foresight.Diagnostics;
 using System.Text;
 
 namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject

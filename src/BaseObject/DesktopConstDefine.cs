@@ -203,11 +203,11 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
                     WriteString(nodesStr, "ManagementTreeNode", item.ToXml().ToString());
                 }
             }
-            base.WriteString(node, "ResourceId", ResourceId);
-            base.WriteString(node, "Text", Text);
-            base.WriteString(node, "RLink", RLink);
-            base.WriteString(node, "Key", Key);                 
-            base.WriteString(node, "IID", IID);
+            WriteString(node, "ResourceId", ResourceId);
+            WriteString(node, "Text", Text);
+            WriteString(node, "RLink", RLink);
+            WriteString(node, "Key", Key);                 
+            WriteString(node, "IID", IID);
         }
 
         #endregion

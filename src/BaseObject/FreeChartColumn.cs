@@ -1,4 +1,3 @@
-using Foresight;
 using Foresight.Data;
 using Foresight.ServiceModel;
 using System;

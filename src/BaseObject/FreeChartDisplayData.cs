@@ -58,8 +58,8 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
                 else if (IsEqual(childEleName, "Data"))
                 {
                     // The type reported back is not used here; only the restored value is kept.
-                    SupportedTypes dataType;
-                    this.Data = DeserializeObject(childEle, out dataType);
+                    SupportedTypes dataType = new SupportedTypes();
+                    this.Data = DeserializeObject(childEle, ref dataType);
                 }
 
             }

@@ -1,6 +1,5 @@
 using System.Xml.Linq;
 using Newtonsoft.Json;
-using Foresight;
 using Foresight.Data;
 using Foresight.ServiceModel;
 

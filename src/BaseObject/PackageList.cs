@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Linq;
 using Newtonsoft.Json;
-using Foresight;
 using Foresight.Data;
 using Foresight.ServiceModel;
 

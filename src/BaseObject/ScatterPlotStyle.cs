@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Foresight.Data;
-using Foresight.Fds;
 using Foresight.ServiceModel;
 using Newtonsoft.Json;
 using System.Xml.Linq;

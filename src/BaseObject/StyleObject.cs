@@ -1,6 +1,5 @@
 using System;
 using Foresight.Data;
-using Foresight.Fds;
 using Foresight.ServiceModel;
 using Newtonsoft.Json;
 using System.Xml.Linq;

@@ -1,5 +1,4 @@
 using Foresight.Data;
-using Foresight.Fds;
 using Foresight.ServiceModel;
 using Newtonsoft.Json;
 using System.Xml.Linq;

@@ -1,7 +1,6 @@
 using System.Xml.Linq;
 using Foresight.Data;
 using Foresight.ServiceModel;
-using Foresight.Serialization;
 using Newtonsoft.Json;
 
 namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject

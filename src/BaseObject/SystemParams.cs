@@ -2,7 +2,6 @@ using System;
 using System.Xml.Linq;
 using Foresight.Data;
 using Foresight.ServiceModel;
-using Foresight.Serialization;
 using Newtonsoft.Json;
 
 namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject

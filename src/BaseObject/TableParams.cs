@@ -2,7 +2,6 @@ using System;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration;
 using System.Xml.Linq;
 using Foresight.Data;
-using Foresight.Serialization;
 using Foresight.ServiceModel;
 using Newtonsoft.Json;
 
@@ -18,11 +17,11 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
 
         /// <summary>
         /// Defaults are set so an object built here, or read from XML that omits these elements,
-        /// has a STRING data type, an empty-Guid relation string and multi-level support off.
+        /// has a String data type, an empty-Guid relation string and multi-level support off.
         /// </summary>
         public TableParams()
         {
-            this._DataType = DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration.DBDataType.STRING;
+            this._DataType = DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration.DBDataType.String;
             // ParamRelation starts as the text of Guid.Empty rather than null, so it is always
             // written to XML unless set to null later.
             this._ParamRelation = Guid.Empty.ToString();

@@ -4,7 +4,6 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
 	using System.Linq;
 	using System.Xml.Linq;
 
-	using Foresight;
 	using Foresight.Data;
 	using Foresight.ServiceModel;
 

@@ -1,7 +1,5 @@
 using Foresight.ServiceModel;
-using Foresight.Serialization;
 using System.Collections.Generic;
-using Foresight.StringSerializer.Extension;
 
 namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
 {

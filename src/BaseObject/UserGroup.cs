@@ -4,7 +4,6 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
 	using System.Linq;
 	using System.Xml.Linq;
 
-	using Foresight;
 	using Foresight.Data;
 	using Foresight.ServiceModel;
 
@@ -66,9 +65,9 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
             }
             set
             {
-                // Any value other than AD, including undefined numbers, is stored as Custom, so
+                // Any value other than AD, including undefined numbers, is stored as normal, so
                 // GroupMode only ever returns one of the two.
-                _groupMode = (value == EnumADGroupMode.AD) ? EnumADGroupMode.AD : EnumADGroupMode.Custom;
+                _groupMode = (value == EnumADGroupMode.AD) ? EnumADGroupMode.AD : EnumADGroupMode.normal;
             }
         }
 

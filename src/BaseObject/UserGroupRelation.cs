@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.Linq;
 
-using Foresight;
 using Foresight.Data;
 using Foresight.ServiceModel;
 

@@ -5,12 +5,9 @@ using System.Xml.Linq;
 
 using Foresight.Data;
 using Foresight.ServiceModel;
-using Foresight.Data.LinqProvider;
-using Foresight.Serialization;
 
 using DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration;
 
-using DaniaSDK.Reflection;
 
 namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
 {

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Foresight.Data;
-using Foresight;
 using Foresight.ServiceModel;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration;
 using System.Xml.Linq;

@@ -6,12 +6,9 @@ using System.Xml.Linq;
 
 using Foresight.Data;
 using Foresight.ServiceModel;
-using Foresight.Serialization;
-using Foresight.Data.LinqProvider;
 
 using DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration;
 
-using DaniaSDK.Reflection;
 using Newtonsoft.Json;
 
 

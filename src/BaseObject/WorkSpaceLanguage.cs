@@ -3,8 +3,6 @@ using System.Linq;
 using System.Xml.Linq;
 using Foresight.Data;
 using Foresight.ServiceModel;
-using DaniaSDK.Reflection;
-using Foresight.Serialization;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration;
 using Newtonsoft.Json;
 

@@ -3,8 +3,6 @@ using System.Linq;
 using System.Xml.Linq;
 using Foresight.Data;
 using Foresight.ServiceModel;
-using Foresight.DataFactory;
-using DaniaSDK.Reflection;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration;
 using Newtonsoft.Json;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using DORBERIA.ZALVITRA.Contracts.DataObjects.Basic;
 using Newtonsoft.Json;
 
 namespace DORBERIA.ZALVITRA.Contracts.DataObjects.FRPTPeriodDataTable

@@ -1,7 +1,6 @@
 using System;
 using Foresight.ServiceModel;
 using System.Xml.Linq;
-using DORBERIA.ZALVITRA.Contracts.DataObjects.Basic;
 using Foresight.Data;
 using Newtonsoft.Json;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Foresight.ServiceModel;
 using System.Xml.Linq;
-using DORBERIA.ZALVITRA.Contracts.DataObjects.Basic;
 using Foresight.Data;
 using Newtonsoft.Json;
 

@@ -3,7 +3,6 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.FRS
     using System;
     using System.Xml.Linq;
     using System.Collections.Generic;
-    using Foresight.Serialization;
     using Foresight.Data;
     using Newtonsoft.Json;
 

@@ -2,7 +2,6 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.FRS
 {
     using System;
     using System.Xml.Linq;
-    using Foresight.Serialization;
     using Foresight.Data;
     using Newtonsoft.Json;
 

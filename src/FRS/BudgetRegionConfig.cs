@@ -2,7 +2,6 @@ using Foresight.ServiceModel;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration;
 using Foresight.Data;
 using System.Xml.Linq;
-using Foresight.Serialization;
 using Newtonsoft.Json;
 
 namespace DORBERIA.ZALVITRA.Contracts.DataObjects.FRS

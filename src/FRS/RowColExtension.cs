@@ -1,4 +1,5 @@
 using Foresight.ServiceModel;
+using Foresight.Data;
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
