@@ -20,14 +20,6 @@ namespace Foresight.Data
     }
 
     /// <summary>
-    /// Marks the property that is the data table's primary key.
-    /// </summary>
-    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
-    public class FIDatatablePrimaryKeyAttribute : Attribute
-    {
-    }
-
-    /// <summary>
     /// A data table carried inside a data object; the sources only create and (de)serialize it.
     /// </summary>
     public class FIDataTable : DataTransferObject2

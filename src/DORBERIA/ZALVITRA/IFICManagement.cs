@@ -486,7 +486,7 @@ namespace DORBERIA.ZALVITRA
         /// 获得消息类型
         /// </summary>
         /// <returns></returns>
-        SubscribeMessageStructure[] GetMessageTypeList();
+        DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject.SubscribeMessageStructure[] GetMessageTypeList();
         /// <summary>
         /// 获得登录用户的email
         /// </summary>

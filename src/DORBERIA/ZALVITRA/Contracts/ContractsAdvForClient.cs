@@ -1,9 +1,6 @@
 using Foresight.ServiceModel;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.FRS;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.Chart;
-using DORBERIA.ZALVITRA.Contracts.Exceptions;
-using DORBERIA.ZALVITRA.Contracts.ServiceInterface.Service;
-using DORBERIA.ZALVITRA.Contracts.DataObjects.Enums;
 
 using DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject;
 using DORBERIA.ZALVITRA.Contracts.DataObjects;
@@ -47,15 +44,11 @@ namespace DORBERIA.ZALVITRA.Contracts
 namespace DORBERIA.ZALVITRA.Contracts
 {
     using System;
-    using DORBERIA.ZALVITRA.Contracts.ServiceInterface.Service;
     using DORBERIA.ZALVITRA.Contracts.DataObjects.FRS;
     using DORBERIA.ZALVITRA.Contracts.DataObjects.Chart;
-    using DORBERIA.ZALVITRA.Contracts.Exceptions;
-    using DORBERIA.ZALVITRA.Contracts.DataObjects.Enums;
 
     using DORBERIA.ZALVITRA.Contracts.DataObjects;
     using DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject;
-    using DORBERIA.ZALVITRA.Contracts.DataObjects.Common;
 
     /// <summary>
     /// HTTP proxy for IFRSQuery. Each member forwards its call by operation name through Invoke_ on
@@ -232,12 +225,12 @@ namespace DORBERIA.ZALVITRA.Contracts
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public void SaveAllPreformationConfigInfo(DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.ReportXcelleratorConfigManager[] _reportConfigs)
         {
-            this.Invoke_("SaveAllPreformationConfigInfo", _reportConfigs);
+            this.Invoke_("SaveAllPreformationConfigInfo", new object[] { _reportConfigs });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public void RefreshConfigs(string[] configIIDs)
         {
-            this.Invoke_("RefreshConfigs", configIIDs);
+            this.Invoke_("RefreshConfigs", new object[] { configIIDs });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public DORBERIA.ZALVITRA.Contracts.DataObjects.Chart.Pivot GetAllDepartmentTree()
@@ -299,32 +292,32 @@ namespace DORBERIA.ZALVITRA.Contracts
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public bool ExistsReportName(string rptname, string innerid)
         {
-            return this.Invoke_<bool>("ExistsReportName", new object[] { });
+            return this.Invoke_<bool>("ExistsReportName", new object[] { rptname, innerid });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public bool ExistsReport(string rptname)
         {
-            return this.Invoke_<bool>("ExistsReport", new object[] { });
+            return this.Invoke_<bool>("ExistsReport", new object[] { rptname });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string SaveReport(string dataString)
         {
-            return this.Invoke_<string>("SaveReport", new object[] { });
+            return this.Invoke_<string>("SaveReport", new object[] { dataString });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string SaveReportAs(string name, string title, string groupId, string dataString)
         {
-            return this.Invoke_<string>("SaveReportAs", new object[] { });
+            return this.Invoke_<string>("SaveReportAs", new object[] { name, title, groupId, dataString });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string DeleteReport(string rptInnerID, string pwd)
         {
-            return this.Invoke_<string>("DeleteReport", new object[] { });
+            return this.Invoke_<string>("DeleteReport", new object[] { rptInnerID, pwd });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string LoadReport(string rptInnerID)
         {
-            return this.Invoke_<string>("LoadReport", new object[] { });
+            return this.Invoke_<string>("LoadReport", new object[] { rptInnerID });
         }
         /// <summary>
         /// timeZoneOffset is sent as a string. Its format is defined by the service.
@@ -332,22 +325,22 @@ namespace DORBERIA.ZALVITRA.Contracts
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string SaveReportNote(string rptInnerID, string note, string timeZoneOffset)
         {
-            return this.Invoke_<string>("SaveReportNote", new object[] { });
+            return this.Invoke_<string>("SaveReportNote", new object[] { rptInnerID, note, timeZoneOffset });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string CheckLockReport(string rptInnerID, string pwd)
         {
-            return this.Invoke_<string>("CheckLockReport", new object[] { });
+            return this.Invoke_<string>("CheckLockReport", new object[] { rptInnerID, pwd });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string LockReport(string rptInnerID, string lockType, string pwd)
         {
-            return this.Invoke_<string>("LockReport", new object[] { });
+            return this.Invoke_<string>("LockReport", new object[] { rptInnerID, lockType, pwd });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string GetLockReportPwd(string rptInnerID)
         {
-            return this.Invoke_<string>("GetLockReportPwd", new object[] { });
+            return this.Invoke_<string>("GetLockReportPwd", new object[] { rptInnerID });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string GetDefaultRowLevels()
@@ -357,88 +350,88 @@ namespace DORBERIA.ZALVITRA.Contracts
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string SaveRowLevels(string rptInnerID, string levels)
         {
-            return this.Invoke_<string>("SaveRowLevels", new object[] { });
+            return this.Invoke_<string>("SaveRowLevels", new object[] { rptInnerID, levels });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string SaveAllTypeReportAs(string name, string groupId, string innerIID, string reportType)
         {
-            return this.Invoke_<string>("SaveAllTypeReportAs", new object[] { });
+            return this.Invoke_<string>("SaveAllTypeReportAs", new object[] { name, groupId, innerIID, reportType });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string SaveReportWithCell(string dataString)
         {
-            return this.Invoke_<string>("SaveReportWithCell", new object[] { });
+            return this.Invoke_<string>("SaveReportWithCell", new object[] { dataString });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string SaveReportAsWithCell(string name, string title, string groupId, string dataString)
         {
-            return this.Invoke_<string>("SaveReportAsWithCell", new object[] { });
+            return this.Invoke_<string>("SaveReportAsWithCell", new object[] { name, title, groupId, dataString });
         }
 
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string LoadBLReport(string rptInnerID)
         {
-            return this.Invoke_<string>("LoadBLReport", new object[] { });
+            return this.Invoke_<string>("LoadBLReport", new object[] { rptInnerID });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string AddBudget(string budgetIID, string budgetName, string budgetID, string budgetVersion)
         {
-            return this.Invoke_<string>("AddBudget", new object[] { });
+            return this.Invoke_<string>("AddBudget", new object[] { budgetIID, budgetName, budgetID, budgetVersion });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string DeleteBudget(string budgetIID, string pwd)
         {
-            return this.Invoke_<string>("DeleteBudget", new object[] { });
+            return this.Invoke_<string>("DeleteBudget", new object[] { budgetIID, pwd });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string LockBudget(string budgetIID, string pwd, string type)
         {
-            return this.Invoke_<string>("LockBudget", new object[] { });
+            return this.Invoke_<string>("LockBudget", new object[] { budgetIID, pwd, type });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetInfo GetBudgetDesign(string budgetIID)
         {
-            return this.Invoke_<DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetInfo>("GetBudgetDesign", new object[] { });
+            return this.Invoke_<DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetInfo>("GetBudgetDesign", new object[] { budgetIID });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string SaveBudget(string budget)
         {
-            return this.Invoke_<string>("SaveBudget", new object[] { });
+            return this.Invoke_<string>("SaveBudget", new object[] { budget });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetDepAndLocAccount[] GetDepAndLocAccounts(string budgetIID, string budgetCellIID)
         {
-            return this.Invoke_<DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetDepAndLocAccount[]>("GetDepAndLocAccounts", new object[] { });
+            return this.Invoke_<DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetDepAndLocAccount[]>("GetDepAndLocAccounts", new object[] { budgetIID, budgetCellIID });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string SaveDepAndLocAccounts(string budgetIID, string budgetCellIID, DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetDepAndLocAccount[] deplocaccount)
         {
-            return this.Invoke_<string>("SaveDepAndLocAccounts", new object[] { });
+            return this.Invoke_<string>("SaveDepAndLocAccounts", new object[] { budgetIID, budgetCellIID, deplocaccount });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetDepAndLocYTDConfig[] GetDepAndLocYTDConfigs(string budgetIID, string budgetCellIID)
         {
-            return this.Invoke_<DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetDepAndLocYTDConfig[]>("GetDepAndLocYTDConfigs", new object[] { });
+            return this.Invoke_<DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetDepAndLocYTDConfig[]>("GetDepAndLocYTDConfigs", new object[] { budgetIID, budgetCellIID });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string SaveDepAndLocYTDConfigs(string budgetIID, string budgetCellIID, DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetDepAndLocYTDConfig[] data)
         {
-            return this.Invoke_<string>("SaveDepAndLocYTDConfigs", new object[] { });
+            return this.Invoke_<string>("SaveDepAndLocYTDConfigs", new object[] { budgetIID, budgetCellIID, data });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string GetMaxBudgetVersion(string budgetName)
         {
-            return this.Invoke_<string>("GetMaxBudgetVersion", new object[] { });
+            return this.Invoke_<string>("GetMaxBudgetVersion", new object[] { budgetName });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string CheckLockBudget(string budgetIID, string pwd)
         {
-            return this.Invoke_<string>("CheckLockBudget", new object[] { });
+            return this.Invoke_<string>("CheckLockBudget", new object[] { budgetIID, pwd });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string GetBudgetLockPassword(string budgetIID)
         {
-            return this.Invoke_<string>("GetBudgetLockPassword", new object[] { });
+            return this.Invoke_<string>("GetBudgetLockPassword", new object[] { budgetIID });
         }
         /// <summary>
         /// Takes twelve parameters. Keep their declared order in step with IFRSQuery when editing.
@@ -446,14 +439,14 @@ namespace DORBERIA.ZALVITRA.Contracts
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string PreLoadBudget(string datastring, string selectIID, long preLoadType, long calcType, string weightedValue, string legderID, long fiscalYear, long budgetYear, long accountPercent, string deps, string locs, string CalcID)
         {
-            return this.Invoke_<string>("PreLoadBudget", new object[] { });
+            return this.Invoke_<string>("PreLoadBudget", new object[] { datastring, selectIID, preLoadType, calcType, weightedValue, legderID, fiscalYear, budgetYear, accountPercent, deps, locs, CalcID });
 
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
 
         public string ExistConstDetail(string pid, string deptID, string locID)
         {
-            return this.Invoke_<string>("ExistConstDetail", new object[] { });
+            return this.Invoke_<string>("ExistConstDetail", new object[] { pid, deptID, locID });
         }
 
         /// <summary>
@@ -462,58 +455,58 @@ namespace DORBERIA.ZALVITRA.Contracts
         /// </summary>
         public string SaveConstDetail(string type, string data)
         {
-            return this.Invoke_<string>("SaveConstDetail", new object[] { });
+            return this.Invoke_<string>("SaveConstDetail", new object[] { type, data });
         }
 
 
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string DeleteConstDetail(string pid, string deptID, string locID)
         {
-            return this.Invoke_<string>("DeleteConstDetail", new object[] { });
+            return this.Invoke_<string>("DeleteConstDetail", new object[] { pid, deptID, locID });
         }
 
         public string SaveConst(string type, string data)
         {
-            return this.Invoke_<string>("SaveConst", new object[] { });
+            return this.Invoke_<string>("SaveConst", new object[] { type, data });
         }
 
         public string UseConst(string id)
         {
-            return this.Invoke_<string>("UseConst", new object[] { });
+            return this.Invoke_<string>("UseConst", new object[] { id });
         }
 
         public string DeleteConst(string id)
         {
-            return this.Invoke_<string>("DeleteConst", new object[] { });
+            return this.Invoke_<string>("DeleteConst", new object[] { id });
         }
         public string MoveConst(string data)
         {
-            return this.Invoke_<string>("MoveConst", new object[] { });
+            return this.Invoke_<string>("MoveConst", new object[] { data });
         }
 
         public string ExistsConst(string name)
         {
-            return this.Invoke_<string>("ExistsConst", new object[] { });
+            return this.Invoke_<string>("ExistsConst", new object[] { name });
         }
 
         public string SaveDepartment(string type, string data)
         {
-            return this.Invoke_<string>("SaveDepartment", new object[] { });
+            return this.Invoke_<string>("SaveDepartment", new object[] { type, data });
         }
 
         public string DeleteDepartment(string data)
         {
-            return this.Invoke_<string>("DeleteDepartment", new object[] { });
+            return this.Invoke_<string>("DeleteDepartment", new object[] { data });
         }
 
         public string SaveLocation(string type, string data)
         {
-            return this.Invoke_<string>("SaveLocation", new object[] { });
+            return this.Invoke_<string>("SaveLocation", new object[] { type, data });
         }
 
         public string DeleteLocation(string data)
         {
-            return this.Invoke_<string>("DeleteLocation", new object[] { });
+            return this.Invoke_<string>("DeleteLocation", new object[] { data });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string GetDataSourceString()
@@ -526,7 +519,7 @@ namespace DORBERIA.ZALVITRA.Contracts
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string DeleteDataSources(long id)
         {
-            return this.Invoke_<string>("DeleteDataSources", new object[] { });
+            return this.Invoke_<string>("DeleteDataSources", new object[] { id });
         }
         /// <summary>
         /// The parameter name "souerces" comes from the interface signature and is kept as is.
@@ -534,32 +527,32 @@ namespace DORBERIA.ZALVITRA.Contracts
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string MergeDataSources(string[] souerces, string ledgerID)
         {
-            return this.Invoke_<string>("MergeDataSources", new object[] { });
+            return this.Invoke_<string>("MergeDataSources", new object[] { souerces, ledgerID });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string NewForecast(string datastring)
         {
-            return this.Invoke_<string>("NewForecast", new object[] { });
+            return this.Invoke_<string>("NewForecast", new object[] { datastring });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetInfo GetBudgetEntry(string budgetIID, string dep, string loc)
         {
-            return this.Invoke_<DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetInfo>("GetBudgetEntry", new object[] { });
+            return this.Invoke_<DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetInfo>("GetBudgetEntry", new object[] { budgetIID, dep, loc });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string SaveBudgetEntry(string budgetIID, string datastring, string languageCode, string cellTexts)
         {
-            return this.Invoke_<string>("SaveBudgetEntry", new object[] { });
+            return this.Invoke_<string>("SaveBudgetEntry", new object[] { budgetIID, datastring, languageCode, cellTexts });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string PushDataByBudgetIID(string budgetIID, string dep, string loc)
         {
-            return this.Invoke_<string>("PushDataByBudgetIID", new object[] { });
+            return this.Invoke_<string>("PushDataByBudgetIID", new object[] { budgetIID, dep, loc });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetInfo RefreshForecastActual(string budgetIID, string dep, string loc, string languageCode)
         {
-            return this.Invoke_<DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetInfo>("RefreshForecastActual", new object[] { });
+            return this.Invoke_<DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.BudgetInfo>("RefreshForecastActual", new object[] { budgetIID, dep, loc, languageCode });
         }
         /// <summary>
         /// "Realtion" is part of the remote operation name. Keep it as it stands so the call still
@@ -568,7 +561,7 @@ namespace DORBERIA.ZALVITRA.Contracts
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string SaveReportRealtion(DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.ReportPrintRelation[] list, string fileName, string moduleName)
         {
-            return this.Invoke_<string>("SaveReportRealtion", new object[] { });
+            return this.Invoke_<string>("SaveReportRealtion", new object[] { list, fileName, moduleName });
         }
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.PrintModuleInfo[] GetPrintModuleInfoList()
@@ -578,7 +571,7 @@ namespace DORBERIA.ZALVITRA.Contracts
         [FIFaultFilter(FaultCheckSeverity.ErrorFatal)]
         public string DeletePrintModuleInfo(string fileName)
         {
-            return this.Invoke_<string>("DeletePrintModuleInfo", new object[] { });
+            return this.Invoke_<string>("DeletePrintModuleInfo", new object[] { fileName });
         }
         #endregion
     }

@@ -26,12 +26,12 @@ namespace DORBERIA.ZALVITRA.Contracts
             set { _AutoIncrease = value; }
         }
 
-        private DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration.EMObjectChangedCatalog _ObjectCatalog;
+        private DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration.BusinessObjectType _ObjectCatalog;
         /// <summary>
         /// Catalog of the object has been modified
         /// </summary>
         [DataMember]
-        public DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration.EMObjectChangedCatalog ObjectCatalog
+        public DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration.BusinessObjectType ObjectCatalog
         {
             get { return _ObjectCatalog; }
             set { _ObjectCatalog = value; }
@@ -48,12 +48,12 @@ namespace DORBERIA.ZALVITRA.Contracts
             set { _ObjectKey = value; }
         }
 
-        private DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration.EMObjectChangedType _ObjectType;
+        private DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration.EntityState _ObjectType;
         /// <summary>
         /// EMObjectChangedType has been modified
         /// </summary>
         [DataMember]
-        public DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration.EMObjectChangedType ObjectType
+        public DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration.EntityState ObjectType
         {
             get { return _ObjectType; }
             set { _ObjectType = value; }

@@ -235,19 +235,15 @@ namespace DORBERIA.ZALVITRA.Contracts
         }
         public DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject.GridWidth[] GetManagementGridLayouts(string[] gridNames)
         {
-            return Invoke_<DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject.GridWidth[]>("GetManagementGridLayouts", gridNames);
+            return Invoke_<DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject.GridWidth[]>("GetManagementGridLayouts", new object[] { gridNames });
         }
         public void DeleteDataConnection(String dcIID)
         {
             Invoke_("DeleteDataConnection", dcIID);
         }
-        /// <summary>
-        /// Uses the operation name "TestConnection", the same as TestConnection above, but with one
-        /// argument. On the wire the two calls differ only in what they send.
-        /// </summary>
         public void TestDataConnection(DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject.DataConnectionStructure connection)
         {
-            Invoke_("TestConnection", connection);
+            Invoke_("TestDataConnection", connection);
         }
         public void SaveDataConnection(DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject.DataConnectionStructure connection)
         {
@@ -413,11 +409,11 @@ namespace DORBERIA.ZALVITRA.Contracts
         }
         public DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject.SampleDataTableResult GetSampleDataTableResult(string[] datatableIIDs)
         {
-            return Invoke_<DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject.SampleDataTableResult>("GetSampleDataTableResult", datatableIIDs);
+            return Invoke_<DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject.SampleDataTableResult>("GetSampleDataTableResult", new object[] { datatableIIDs });
         }
         public bool ValidatePivotValueByChartParams(DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject.ChartParamValue[] chartParms)
         {
-            return Invoke_<bool>("ValidatePivotValueByChartParams", chartParms);
+            return Invoke_<bool>("ValidatePivotValueByChartParams", new object[] { chartParms });
         }
         public void SaveUserOrGroupOperationPermissions(String UserOrGroup, String objIID, String[] havePermissionOperations)
         {
@@ -454,13 +450,9 @@ namespace DORBERIA.ZALVITRA.Contracts
             return Invoke_<string>("GetConnectorConnString", connStr);
         }
 
-        /// <summary>
-        /// The operation name is "GetDataSource" in the singular, not the method name. The literal
-        /// has to match what the server exposes.
-        /// </summary>
         public DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject.DataSourceStructures[] GetDataSources(string[] DataSourceIDList)
         {
-            return Invoke_<DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject.DataSourceStructures[]>("GetDataSource", DataSourceIDList);
+            return Invoke_<DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject.DataSourceStructures[]>("GetDataSources", new object[] { DataSourceIDList });
         }
         #region FRS
         public DORBERIA.ZALVITRA.Contracts.DataObjects.FRS.PermissionGroup[] GetFrsUserPermissions(string userId)
