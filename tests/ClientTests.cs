@@ -92,5 +92,78 @@ namespace Backend.Tests
             Assert.Equal(HttpStatusCode.InternalServerError, e.StatusCode);
             Assert.Equal("expected POST /{service}/{operation}: /extra/DORBERIA.ZALVITRA.IFRSQuery/LockReport", e.Message);
         }
+
+        [Fact]
+        public void EveryClientMethodSendsItsOwnOperationAndArguments()
+        {
+            List<string> faults = new List<string>();
+            Sweep(management, typeof(IFICManagement), faults);
+            Sweep(frs, typeof(IFRSQuery), faults);
+            Assert.True(faults.Count == 0, faults.Count + " mismatches:\n" + string.Join("\n", faults));
+        }
+
+        /// <summary>
+        /// Calls every method of the contract through the client with made-up arguments and checks
+        /// that the stand-in received exactly one call, under the method's own name, carrying the
+        /// same arguments in the same order (same type and same JSON).
+        /// </summary>
+        private void Sweep(object client, Type contract, List<string> faults)
+        {
+            int seed = 0;
+            foreach (MethodInfo method in contract.GetMethods())
+            {
+                object[] args = method.GetParameters().Select(p => MakeUp(p.ParameterType, ++seed)).ToArray();
+                int before = fixture.Service.Calls.Length;
+                string error = null;
+                try
+                {
+                    method.Invoke(client, args);
+                }
+                catch (TargetInvocationException e)
+                {
+                    error = e.InnerException.GetType().Name + ": " + e.InnerException.Message;
+                }
+                StandInCall[] calls = fixture.Service.Calls.Skip(before).ToArray();
+                string name = contract.Name + "." + method.Name;
+                if (calls.Length != 1 || calls[0].Operation != method.Name)
+                {
+                    faults.Add(name + ": received as [" + string.Join(", ", calls.Select(c => c.Operation)) + "]" + (error == null ? "" : " (" + error + ")"));
+                    continue;
+                }
+                for (int i = 0; i < args.Length; i++)
+                    if (args[i].GetType() != calls[0].Arguments[i]?.GetType() || Json(args[i]) != Json(calls[0].Arguments[i]))
+                        faults.Add(name + ": argument " + i + " received as " + Json(calls[0].Arguments[i]) + ", sent " + Json(args[i]));
+                // A method declared to return object reads the reply as its own narrower type, while
+                // the stand-in answers object with the first argument; the reply is not judged there.
+                if (error != null && method.ReturnType != typeof(object))
+                    faults.Add(name + ": reply failed (" + error + ")");
+            }
+        }
+
+        /// <summary>
+        /// A value of the given type, distinct per seed. A parameter typed object gets a string, as
+        /// that is what reads back as itself from JSON.
+        /// </summary>
+        private static object MakeUp(Type type, int seed)
+        {
+            if (type == typeof(string) || type == typeof(object))
+                return "p" + seed;
+            if (type == typeof(bool))
+                return seed % 2 == 1;
+            if (type.IsPrimitive)
+                return Convert.ChangeType(seed, type);
+            if (type.IsArray)
+            {
+                Array array = Array.CreateInstance(type.GetElementType(), 1);
+                array.SetValue(MakeUp(type.GetElementType(), seed), 0);
+                return array;
+            }
+            return Activator.CreateInstance(type);
+        }
+
+        private static string Json(object value)
+        {
+            return JsonConvert.SerializeObject(value);
+        }
     }
 }
