@@ -102,6 +102,20 @@ namespace Backend.Tests
             Assert.True(faults.Count == 0, faults.Count + " mismatches:\n" + string.Join("\n", faults));
         }
 
+        [Fact]
+        public void ObjectChangedMessageSurvivesToStringAndParse()
+        {
+            ObjectChangedMessage sent = new ObjectChangedMessage { ObjectCatalog = BusinessObjectType.Chart, ObjectKey = "k1", ObjectType = EntityState.Delete, ClientIdentity = "client-9" };
+
+            ObjectChangedMessage read = ObjectChangedMessage.Parse(sent.ToString());
+
+            Assert.NotNull(read);
+            Assert.Equal(BusinessObjectType.Chart, read.ObjectCatalog);
+            Assert.Equal("k1", read.ObjectKey);
+            Assert.Equal(EntityState.Delete, read.ObjectType);
+            Assert.Equal("client-9", read.ClientIdentity);
+        }
+
         /// <summary>
         /// Calls every method of the contract through the client with made-up arguments and checks
         /// that the stand-in received exactly one call, under the method's own name, carrying the
