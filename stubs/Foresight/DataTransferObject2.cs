@@ -15,8 +15,16 @@ namespace Foresight.ServiceModel
         Null,
         String,
         Boolean,
+        Char,
+        SByte,
+        Byte,
+        Int16,
+        UInt16,
         Int32,
+        UInt32,
         Int64,
+        UInt64,
+        Single,
         Double,
         Decimal,
         DateTime,
@@ -128,9 +136,6 @@ namespace Foresight.ServiceModel
                 case SupportedTypes.Bytes:
                     element.Value = Convert.ToBase64String((byte[])value);
                     break;
-                case SupportedTypes.Double:
-                    element.Value = ((double)value).ToString("R", CultureInfo.InvariantCulture);
-                    break;
                 default:
                     element.Value = Convert.ToString(value, CultureInfo.InvariantCulture);
                     break;
@@ -144,28 +149,15 @@ namespace Foresight.ServiceModel
         public static object DeserializeObject(XElement node, ref SupportedTypes type)
         {
             type = (SupportedTypes)Enum.Parse(typeof(SupportedTypes), (string)node.Attribute("type"));
-            string text = node.Value;
             switch (type)
             {
                 case SupportedTypes.Null:
                     return null;
-                case SupportedTypes.String:
-                    return text;
-                case SupportedTypes.Boolean:
-                    return bool.Parse(text);
-                case SupportedTypes.Int32:
-                    return int.Parse(text, CultureInfo.InvariantCulture);
-                case SupportedTypes.Int64:
-                    return long.Parse(text, CultureInfo.InvariantCulture);
-                case SupportedTypes.Double:
-                    return double.Parse(text, CultureInfo.InvariantCulture);
-                case SupportedTypes.Decimal:
-                    return decimal.Parse(text, CultureInfo.InvariantCulture);
                 case SupportedTypes.DateTime:
                     return ReadDateTime(node);
                 case SupportedTypes.Bytes:
                     return ReadBytes(node);
-                default:
+                case SupportedTypes.DataTransferObject:
                     string className = (string)node.Attribute("class");
                     Type objectType;
                     lock (KnownTypes)
@@ -174,6 +166,8 @@ namespace Foresight.ServiceModel
                     DataTransferObject2 value = (DataTransferObject2)Activator.CreateInstance(objectType);
                     value.FillFromXml(node);
                     return value;
+                default:
+                    return Convert.ChangeType(node.Value, Type.GetType("System." + type), CultureInfo.InvariantCulture);
             }
         }
 
