@@ -18,7 +18,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
         /// </summary>
         private const byte VER = 0;
         /// <summary>
-        /// Backing field for GroupMode; the setter only ever stores AD or Custom.
+        /// Backing field for GroupMode; the setter only ever stores AD or normal.
         /// </summary>
         private EnumADGroupMode _groupMode;
 
@@ -96,7 +96,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
                 if (IsEqual(name, "GroupMode"))
                 {
                     // An unknown integer from XML is cast without a check, but passes through the
-                    // setter, which turns it into Custom; non-numeric text throws.
+                    // setter, which turns it into normal; non-numeric text throws.
                     EnumADGroupMode mMode = (EnumADGroupMode)System.Convert.ToInt32(childNode.Value);
                     GroupMode = mMode; 
                 }
