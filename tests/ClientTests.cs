@@ -147,9 +147,7 @@ namespace Backend.Tests
                 for (int i = 0; i < args.Length; i++)
                     if (args[i].GetType() != calls[0].Arguments[i]?.GetType() || Json(args[i]) != Json(calls[0].Arguments[i]))
                         faults.Add(name + ": argument " + i + " received as " + Json(calls[0].Arguments[i]) + ", sent " + Json(args[i]));
-                // A method declared to return object reads the reply as its own narrower type, while
-                // the stand-in answers object with the first argument; the reply is not judged there.
-                if (error != null && method.ReturnType != typeof(object))
+                if (error != null)
                     faults.Add(name + ": reply failed (" + error + ")");
             }
         }

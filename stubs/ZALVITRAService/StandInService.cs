@@ -27,12 +27,14 @@ namespace DORBERIA.ZALVITRA.Service
     /// <summary>
     /// Answers POST /{service}/{operation}, whose body is the argument list as a JSON array. The
     /// answer is the first argument whose type fits the return type; else the last object of that
-    /// type any call brought or Put gave it; else the type's default. Void answers an empty 200.
+    /// type any call brought or Put gave it; else the type's default. An operation declared to
+    /// return object is answered only with the last object Put gave, or null. Void answers an empty 200.
     /// </summary>
     public class StandInService : IDisposable
     {
         private readonly HttpListener listener = new HttpListener();
         private readonly List<object> objects = new List<object>();
+        private readonly List<object> given = new List<object>();
         private readonly List<StandInCall> calls = new List<StandInCall>();
         private Thread thread;
 
@@ -54,7 +56,11 @@ namespace DORBERIA.ZALVITRA.Service
         /// </summary>
         public void Put(object value)
         {
-            lock (objects) objects.Add(value);
+            lock (objects)
+            {
+                objects.Add(value);
+                given.Add(value);
+            }
         }
 
         public void Start()
@@ -134,11 +140,13 @@ namespace DORBERIA.ZALVITRA.Service
             lock (calls) calls.Add(new StandInCall { Operation = method.Name, Arguments = arguments });
 
             Type returnType = method.ReturnType;
-            object result = arguments.FirstOrDefault(a => returnType.IsInstanceOfType(a));
+            object result = returnType == typeof(object) ? null : arguments.FirstOrDefault(a => returnType.IsInstanceOfType(a));
             lock (objects)
             {
                 objects.AddRange(arguments.Where(a => a != null));
-                if (result == null)
+                if (returnType == typeof(object))
+                    result = given.LastOrDefault();
+                else if (result == null)
                     result = objects.LastOrDefault(o => returnType.IsInstanceOfType(o));
             }
             if (returnType == typeof(void))
