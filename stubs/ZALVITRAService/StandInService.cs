@@ -140,14 +140,13 @@ namespace DORBERIA.ZALVITRA.Service
             lock (calls) calls.Add(new StandInCall { Operation = method.Name, Arguments = arguments });
 
             Type returnType = method.ReturnType;
-            object result = returnType == typeof(object) ? null : arguments.FirstOrDefault(a => returnType.IsInstanceOfType(a));
+            object result;
             lock (objects)
             {
                 objects.AddRange(arguments.Where(a => a != null));
-                if (returnType == typeof(object))
-                    result = given.LastOrDefault();
-                else if (result == null)
-                    result = objects.LastOrDefault(o => returnType.IsInstanceOfType(o));
+                result = returnType == typeof(object)
+                    ? given.LastOrDefault()
+                    : arguments.FirstOrDefault(returnType.IsInstanceOfType) ?? objects.LastOrDefault(returnType.IsInstanceOfType);
             }
             if (returnType == typeof(void))
                 return "";
