@@ -33,10 +33,10 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                 }
                 else if (IsEqual(childName, "YValue"))
                 {
-                    // Convert.ToDecimal uses the current culture, so a value like "1.5" written
-                    // under one culture may misread or throw under another that uses a comma
+                    // The value is parsed with the invariant culture, so a value like "1.5" reads
+                    // the same under any current culture, including one that uses a comma
                     // separator.
-                    this.YValue = Convert.ToDecimal(child.Value);
+                    this.YValue = Convert.ToDecimal(child.Value, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
         }
