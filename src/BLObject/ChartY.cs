@@ -165,6 +165,11 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                     this.YType = (ChartYType)x;
                     continue;
                 }
+                if (IsEqual(elementName, "ClockFormat"))
+                {
+                    this.ClockFormat = Convert.ToInt32(item.Value);
+                    continue;
+                }
                 if (IsEqual(elementName, "AxisFormat"))
                 {
                     this.AxisFormat = item.Value;
@@ -227,6 +232,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
             this.WriteInteger(node, "Alignment", (int)this.Alignment);
             this.WriteFloat(node, "ColumnWidth", this.ColumnWidth);
             this.WriteInteger(node, "YType", (int)this.YType);
+            this.WriteInteger(node, "ClockFormat", this.ClockFormat);
             this.WriteString(node, "AxisFormat", AxisFormat);
             this.WriteString(node, "KeyCaption", this.KeyCaption);
             // A null list writes no element, so after reading back YLanguages stays null instead
