@@ -139,12 +139,12 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                 else if (IsEqual(nodeName, "YSValues"))
                 {
                     Dictionary<string, string> YtmpDict = new Dictionary<string, string>();
-                    // Every child must carry both "key" and "value" attributes, or a null
-                    // reference is thrown. A repeated key makes Dictionary.Add throw, though
-                    // writing from a dictionary never produces duplicates.
+                    // Every child must carry a "key" attribute, or a null reference is thrown;
+                    // a missing "value" attribute reads as null. A repeated key makes Dictionary.Add
+                    // throw, though writing from a dictionary never produces duplicates.
                     foreach (var item0 in el.Elements())
                     {
-                        YtmpDict.Add(item0.Attribute("key").Value, item0.Attribute("value").Value);
+                        YtmpDict.Add(item0.Attribute("key").Value, (string)item0.Attribute("value"));
                     }
                     this.YSValues = YtmpDict;
                 }
@@ -153,7 +153,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                     Dictionary<string, string> XtmpDict = new Dictionary<string, string>();
                     foreach (var item0 in el.Elements())
                     {
-                        XtmpDict.Add(item0.Attribute("key").Value, item0.Attribute("value").Value);
+                        XtmpDict.Add(item0.Attribute("key").Value, (string)item0.Attribute("value"));
                     }
                     this.XValues = XtmpDict;
                 }
@@ -162,7 +162,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                     Dictionary<string, string> ZtmpDict = new Dictionary<string, string>();
                     foreach (var item0 in el.Elements())
                     {
-                        ZtmpDict.Add(item0.Attribute("key").Value, item0.Attribute("value").Value);
+                        ZtmpDict.Add(item0.Attribute("key").Value, (string)item0.Attribute("value"));
                     }
                     this.ZValues = ZtmpDict;
                 }
