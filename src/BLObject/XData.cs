@@ -462,7 +462,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
         public Boolean IsPercent { get; set; }
 
         /// <summary>
-        /// Reads Document, SheetName, ColumnName and IsPercent. Unmatched elements, including
+        /// Reads Document, SheetName, ColumnName, Cell and IsPercent. Unmatched elements, including
         /// "VER", are ignored.
         /// </summary>
         protected override void OnXmlDeserialize(XElement node)
@@ -483,6 +483,10 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                 {
                     ColumnName = child.Value;
                 }
+                else if (IsEqual(name, "Cell"))
+                {
+                    Cell = child.Value;
+                }
                 else if (IsEqual(name, "IsPercent"))
                 {
                     // Only the exact text "1" reads as true.
@@ -498,6 +502,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
             WriteString(node, "Document", Document);
             WriteString(node, "SheetName", SheetName);
             WriteString(node, "ColumnName", ColumnName);
+            WriteString(node, "Cell", Cell);
             WriteString(node, "IsPercent", IsPercent ? "1" : "0");
         }
     }
