@@ -106,7 +106,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
                 // element therefore fails rather than giving 0.
                 if(IsEqual(name, "IID"))
                     this.IID = element.Value;
-                else if(IsEqual(name, "MessageName"))
+                else if(IsEqual(name, "MessageName") || IsEqual(name, "MessageTypeName"))
                     this.MessageName = element.Value;
                 else if(IsEqual(name, "Description"))
                     this.Description = element.Value;
@@ -144,7 +144,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
 
             this.WriteString(node, "VER", VER.ToString());
             this.WriteString(node, "IID", this.IID);
-            this.WriteString(node, "MessageName", this.MessageName);
+            this.WriteString(node, "MessageTypeName", this.MessageName);
             this.WriteString(node, "Description", this.Description);
             this.WriteString(node, "MessageContent", this.MessageContent);
             this.WriteInteger(node, "LevelNumber", this.LevelNumber);
