@@ -64,9 +64,9 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
         public bool IsVirtual
         {
 
-            // Throws NullReferenceException when IID is null. The comparison is exact and ordinal,
+            // Returns false when IID is null. The comparison is exact and ordinal,
             // so upper-case or braced forms of these two values do not count as virtual.
-            get { return IID.ToString() == "00000000-0000-0000-0000-000000000001" || IID.ToString() == "00000000-0000-0000-0000-000000000002"; }
+            get { return IID != null && (IID.ToString() == "00000000-0000-0000-0000-000000000001" || IID.ToString() == "00000000-0000-0000-0000-000000000002"); }
         }
 
         #region DataTransferObject2 實作
