@@ -325,11 +325,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                 }
                 else if ("MaxValue".IsEqual(propName))
                 {
-                    // Convert.ToDecimal parses with the current culture. A value written as "1.5"
-                    // can fail or read differently under a culture that uses a comma as the
-                    // decimal separator. The same holds for MinValue, DisplayXWithInclinedValue
-                    // and SeriesNameAngle.
-                    MaxValue = Convert.ToDecimal(property.Value);
+                    MaxValue = Convert.ToDecimal(property.Value, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else if ("MeasuringUnit".IsEqual(propName))
                 {
@@ -337,7 +333,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                 }
                 else if ("MinValue".IsEqual(propName))
                 {
-                    MinValue = Convert.ToDecimal(property.Value);
+                    MinValue = Convert.ToDecimal(property.Value, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else if ("Pivots".IsEqual(propName))
                 {
@@ -476,7 +472,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                 }
                 else if ("DisplayXWithInclinedValue".IsEqual(propName))
                 {
-                    DisplayXWithInclinedValue = Convert.ToDecimal(property.Value);
+                    DisplayXWithInclinedValue = Convert.ToDecimal(property.Value, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else if ("PivotLinkage".IsEqual(propName))
                 {
@@ -542,7 +538,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                 }
                 else if ("SeriesNameAngle".IsEqual(propName))
                 {
-                    SeriesNameAngle = Convert.ToDecimal(property.Value);
+                    SeriesNameAngle = Convert.ToDecimal(property.Value, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else if ("Languages".IsEqual(propName))
                 {

@@ -100,8 +100,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                 }
                 if (IsEqual(elementName, "ColumnWidth"))
                 {
-                    // The decimal text is parsed with the current culture, as in ChartY.
-                    this.ColumnWidth = Convert.ToDecimal(item.Value);
+                    this.ColumnWidth = Convert.ToDecimal(item.Value, System.Globalization.CultureInfo.InvariantCulture);
                     continue;
                 }
                 if (IsEqual(elementName, "KeyCaption"))

@@ -152,9 +152,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                 }
                 if (IsEqual(elementName, "ColumnWidth"))
                 {
-                    // Convert.ToDecimal uses the current culture, so the text must use the same
-                    // decimal separator that WriteFloat wrote.
-                    this.ColumnWidth = Convert.ToDecimal(item.Value);
+                    this.ColumnWidth = Convert.ToDecimal(item.Value, System.Globalization.CultureInfo.InvariantCulture);
                     continue;
                 }
                 // This reads the "YType" element, not the "IsManualFill" name given in the column

@@ -129,9 +129,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                 }
                 else if (IsEqual(strItem, "DisplayXWithInclinedValue"))
                 {
-                    // Convert.ToDecimal uses the current culture, so the decimal separator that
-                    // WriteFloat produces has to match it when the value is read back.
-                    DisplayXWithInclinedValue = Convert.ToDecimal(i.Value);
+                    DisplayXWithInclinedValue = Convert.ToDecimal(i.Value, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else if (IsEqual(strItem, "MaxRecCount"))
                 {

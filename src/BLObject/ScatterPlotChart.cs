@@ -147,9 +147,8 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                 }
                 else if (ServiceModel.DataTransferObject2.IsEqual(strName, "SeriesNameAngle"))
                 {
-                    // Convert.ToDecimal uses the current culture, so a value written as "12.5" can
-                    // fail or misread under a comma-decimal culture; an empty value throws.
-                    this.SeriesNameAngle = Convert.ToDecimal(child.Value);
+                    // An empty value throws.
+                    this.SeriesNameAngle = Convert.ToDecimal(child.Value, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else if (ServiceModel.DataTransferObject2.IsEqual(strName, "IsShowLabel"))
                 {

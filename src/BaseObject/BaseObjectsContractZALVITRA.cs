@@ -539,7 +539,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
                 else if (IsEqual(name, "ModifyUser"))
                     this.ModifyUser = item.Value;
                 else if (IsEqual(name, "RefreshTimeSpan"))
-                    this.RefreshTimeSpan = Convert.ToDecimal(item.Value);
+                    this.RefreshTimeSpan = Convert.ToDecimal(item.Value, System.Globalization.CultureInfo.InvariantCulture);
                 else if (IsEqual(name, "TableNotes"))
                     this.TableNotes = item.Value;
                 else if (IsEqual(name, "TableTypeID"))
@@ -600,9 +600,8 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
             WriteString(node, "IID", this.IID);
             WriteDateTime(node, "ModifyTime", this.ModifyTime);
             WriteString(node, "ModifyUser", this.ModifyUser);
-            // RefreshTimeSpan is written with WriteFloat and read back with Convert.ToDecimal,
-            // which parses using the current culture. The writer and reader must agree on the
-            // decimal separator, or the value will not round-trip.
+            // RefreshTimeSpan is written with WriteFloat and read back with Convert.ToDecimal
+            // under the invariant culture, so the value round-trips under any current culture.
             WriteFloat(node, "RefreshTimeSpan", this.RefreshTimeSpan);
             WriteString(node, "TableNotes", this.TableNotes);
             WriteString(node, "TableTypeID", this.TableTypeID);

@@ -56,9 +56,9 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
                 if (IsEqual(name, "IID"))
                     this.IID = (String)item.Value;
                 else if (IsEqual(name, "MaxValue"))
-                    this.MaxValue = Convert.ToDecimal(item.Value);
+                    this.MaxValue = Convert.ToDecimal(item.Value, System.Globalization.CultureInfo.InvariantCulture);
                 else if (IsEqual(name, "MinValue"))
-                    this.MinValue = Convert.ToDecimal(item.Value);
+                    this.MinValue = Convert.ToDecimal(item.Value, System.Globalization.CultureInfo.InvariantCulture);
                 else if (IsEqual(name, "ProportionIID"))
                     this.ProportionIID = (String)item.Value;
                 else if (IsEqual(name, "BackColor"))

@@ -61,7 +61,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
                 else if (IsEqual(name, "YField"))
                     this.YField = (String)item.Value;
                 else if (IsEqual(name, "YValue"))
-                    this.YValue = Convert.ToDecimal(item.Value);
+                    this.YValue = Convert.ToDecimal(item.Value, System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 

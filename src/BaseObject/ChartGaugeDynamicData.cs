@@ -38,8 +38,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
         public string YField { get; set; }
 
         /// <summary>
-        /// Read with Convert.ToDecimal under the current culture; text written with a different
-        /// decimal separator can fail or misread.
+        /// Read with Convert.ToDecimal under the invariant culture, as WriteFloat writes it.
         /// </summary>
         [FIDatatableColumnMapping("YValue")]
         [JsonProperty]
@@ -73,7 +72,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
                 else if (IsEqual(key, "YField"))
                     this.YField = c.Value;
                 else if (IsEqual(key, "YValue"))
-                    this.YValue = Convert.ToDecimal(c.Value);
+                    this.YValue = Convert.ToDecimal(c.Value, System.Globalization.CultureInfo.InvariantCulture);
                 else if (IsEqual(key, "YIID"))
                     this.YIID = c.Value;
             }

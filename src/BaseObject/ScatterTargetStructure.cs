@@ -98,7 +98,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
                 }
                 else if (IsEqual(typeName, "Weight"))
                 {
-                    Weight = Convert.ToDouble(element.Value);
+                    Weight = Convert.ToDouble(element.Value, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else if (IsEqual(typeName, "LineStyle"))
                 {

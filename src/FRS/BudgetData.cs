@@ -96,11 +96,11 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.FRS
                 else if (IsEqual(name, "AMonth"))
                     this.AMonth = Convert.ToInt32(n.Value);
                 else if (IsEqual(name, "YTDAmount"))
-                    this.YTDAmount = Convert.ToDecimal(n.Value);
+                    this.YTDAmount = Convert.ToDecimal(n.Value, System.Globalization.CultureInfo.InvariantCulture);
                 else if (IsEqual(name, "MTDAmount"))
-                    this.MTDAmount = Convert.ToDecimal(n.Value);
+                    this.MTDAmount = Convert.ToDecimal(n.Value, System.Globalization.CultureInfo.InvariantCulture);
                 else if (IsEqual(name, "QTDAmount"))
-                    this.QTDAmount = Convert.ToDecimal(n.Value);
+                    this.QTDAmount = Convert.ToDecimal(n.Value, System.Globalization.CultureInfo.InvariantCulture);
                 else if (IsEqual(name, "Comment"))
                     this.Comment = n.Value;
                 else if (IsEqual(name, "AYM"))

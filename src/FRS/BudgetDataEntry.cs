@@ -94,7 +94,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.FRS
                 else if (IsEqual(name, "BudgetDepartment"))
                     this.BudgetDepartment = n.Value;
                 else if (IsEqual(name, "BudgetData"))
-                    this.BudgetData = Convert.ToDecimal(n.Value);
+                    this.BudgetData = Convert.ToDecimal(n.Value, System.Globalization.CultureInfo.InvariantCulture);
                 else if (IsEqual(name, "CanEdit"))
                     this.CanEdit = (n.Value == "1");
                 else if (IsEqual(name, "CanSave"))
@@ -122,8 +122,6 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.FRS
             WriteInteger(node, "BudgetMonth", this.BudgetMonth);
             WriteString(node, "BudgetLocation", this.BudgetLocation);
             WriteString(node, "BudgetDepartment", this.BudgetDepartment);
-            // The decimal goes through WriteFloat and comes back through Convert.ToDecimal, so the
-            // separator must match between writer and reader cultures.
             WriteFloat(node, "BudgetData", this.BudgetData);
             WriteString(node, "CanEdit", this.CanEdit ? "1" : "0");
             WriteString(node, "CanSave", this.CanSave ? "1" : "0");
