@@ -233,10 +233,10 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                     foreach (XElement keyValue in property.Elements())
                     {
                         // Key and value are read back as strings even if they were written from
-                        // other types. A child with no "key" or "value" attribute throws
-                        // NullReferenceException here.
+                        // other types. A child with no "key" attribute throws NullReferenceException
+                        // here; a missing "value" attribute, written for a null value, reads as null.
                         DictionaryEntry dictionaryEntry = new DictionaryEntry(keyValue.Attribute("key").Value,
-                            keyValue.Attribute("value").Value);
+                            (string)keyValue.Attribute("value"));
                         dictionaryEntryList.Add(dictionaryEntry);
                     }
                     Colors = dictionaryEntryList;
