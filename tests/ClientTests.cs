@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using DORBERIA.ZALVITRA;
 using DORBERIA.ZALVITRA.Contracts;
+using DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject;
 using DORBERIA.ZALVITRA.Contracts.DataObjects.Enumeration;
 using DORBERIA.ZALVITRA.Service;
@@ -70,6 +71,14 @@ namespace Backend.Tests
             StandInCall call = fixture.Service.Calls.Last();
             Assert.Equal("SaveWorkspaceInfo", call.Operation);
             Assert.Equal(new object[] { "w1", "Finance", "monthly", "c1" }, call.Arguments);
+        }
+
+        [Fact]
+        public void NewEmbeddedConnectionWithoutIIDCanBeSaved()
+        {
+            management.SaveDataConnection(new DataConnectionStructure { EmbedExtended = new EmbedExtendedDataConnection { Name = "Sheet" } });
+
+            Assert.Equal("SaveDataConnection", fixture.Service.Calls.Last().Operation);
         }
 
         [Fact]

@@ -47,12 +47,20 @@ namespace Backend.Tests
         {
             BaseChartStructure chart = new BaseChartStructure
             {
-                Colors = new List<DictionaryEntry> { new DictionaryEntry("Amount", "#FF0000") }
+                Colors = new List<DictionaryEntry> { new DictionaryEntry("Amount", "#FF0000"), new DictionaryEntry("Cost", null) }
             };
 
-            DictionaryEntry colour = RoundTrip(chart).Colors.Single();
+            List<DictionaryEntry> colours = RoundTrip(chart).Colors;
 
-            Assert.Equal(new object[] { "Amount", "#FF0000" }, new[] { colour.Key, colour.Value });
+            Assert.Equal(new object[] { "Amount", "#FF0000", "Cost", null }, new[] { colours[0].Key, colours[0].Value, colours[1].Key, colours[1].Value });
+        }
+
+        [Fact]
+        public void DrillDownAxisMapsKeepANullValue()
+        {
+            DrillDownParameter drillDown = new DrillDownParameter { YSValues = new Dictionary<string, string> { { "Year", "2024" }, { "Month", null } } };
+
+            Assert.Equal(drillDown.YSValues, RoundTrip(drillDown).YSValues);
         }
 
         [Fact]

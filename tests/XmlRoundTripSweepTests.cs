@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
@@ -26,10 +27,6 @@ namespace Backend.Tests
             { "TableParams.ParentDTName", "src/BaseObject/TableParams.cs" },
             // overrides write only the base content: "Writes none of this class's properties"
             { "UserItem.*", "src/BaseObject/UserItem.cs" },
-            // neither written nor read, unlike its siblings; nothing says why (left as found)
-            { "ChartY.ClockFormat", "src/BLObject/ChartY.cs" },
-            // the reader reads "Document, SheetName, ColumnName and IsPercent", the writer the same
-            { "ExcelEntity.Cell", "src/BLObject/XData.cs" },
             // no XML override: only the FDataConnection part is written
             { "FDataConnectionDefines.*", "src/BLObject/FDataConnectionDefines.cs" },
             // "these two have no XML handling of their own here"
@@ -62,10 +59,13 @@ namespace Backend.Tests
             typeof(decimal), typeof(double), typeof(DateTime), typeof(Guid)
         };
 
-        // Catches a value written under one name and read under another, or not read at all.
+        // Catches a value written under one name and read under another, or not read at all, and,
+        // under a culture whose decimal separator is a comma, a number read with the wrong culture.
         [Fact]
         public void EverySimplePropertySurvivesToXmlAndFillFromXml()
         {
+            CultureInfo before = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             List<string> failures = new List<string>();
             IEnumerable<Type> types = typeof(Column2D).Assembly.GetTypes().Where(t =>
                 t.IsSubclassOf(typeof(DataTransferObject2)) && !t.IsAbstract && !t.ContainsGenericParameters
@@ -97,6 +97,7 @@ namespace Backend.Tests
                     failures.Add(type.Name + ": " + (e.InnerException ?? e).GetType().Name + " " + (e.InnerException ?? e).Message);
                 }
             }
+            CultureInfo.CurrentCulture = before;
             Assert.True(failures.Count == 0, string.Join(Environment.NewLine, failures));
         }
 
