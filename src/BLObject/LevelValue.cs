@@ -56,7 +56,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                     // Every child of PValue is read, whatever its name, so the "String" name used
                     // on write is not required.
                     List<string> st = new List<string>();
-                    foreach (var item in ((XElement)xn).Elements())
+                    foreach (var item in xn.Elements())
 	                {
 		                st.Add(item.Value);	 
 	                }
@@ -69,7 +69,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
         protected override void OnXmlSerialize(XElement node)
         {
             base.OnXmlSerialize(node);
-            WriteString(node, "VER", ((byte)VER).ToString());
+            WriteString(node, "VER", VER.ToString());
             WriteString(node, "IID",this.IID);
             WriteInteger(node,"Type",(int)this.Type);
             WriteInteger(node,"Level",this.Level);

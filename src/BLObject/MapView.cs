@@ -58,7 +58,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
         protected override void OnXmlSerialize(XElement node)
         {
             base.OnXmlSerialize(node);
-            WriteString(node, "VER", ((byte)VER).ToString());
+            WriteString(node, "VER", VER.ToString());
             WriteString(node, "MapPath", this.MapPath);
             WriteString(node, "MapPathTitle", this.MapPathTitle);
         }

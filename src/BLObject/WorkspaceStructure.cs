@@ -104,7 +104,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
                 else if (ServiceModel.DataTransferObject2.IsEqual(strName, "PersonalData"))
                 {
                     WorkspacePersonalData insideAttribute = new WorkspacePersonalData();
-                    ((DataTransferObject2)insideAttribute).FillFromXml(XElement.Parse(child.Value));
+                    insideAttribute.FillFromXml(XElement.Parse(child.Value));
                     this.PersonalData = insideAttribute;
                 }
                 else if (ServiceModel.DataTransferObject2.IsEqual(strName, "Languages"))
@@ -173,7 +173,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
             {
                 // Written through the DataTransferObject2 ToXml via the same cast used on read,
                 // keeping both sides symmetric.
-                ServiceModel.DataTransferObject2.WriteString(node, "PersonalData", ((DataTransferObject2)PersonalData).ToXml().ToString());
+                ServiceModel.DataTransferObject2.WriteString(node, "PersonalData", PersonalData.ToXml().ToString());
             }
             if (Languages != null)
             {

@@ -15,7 +15,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
     [JsonObject]
     public class FavoriteContent : DataTransferObject2
     {
-        const byte VER = (byte)0;
+        const byte VER = 0;
 
         [FIDatatableColumnMapping("FavoriteClass")]
         [JsonProperty]
@@ -118,7 +118,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
     [JsonObject]
     public class FavoriteItem : DataTransferObject2
     {
-        const byte VER = (byte)0;
+        const byte VER = 0;
 
 
         [FIDatatableColumnMapping("ChartIID")]
@@ -180,7 +180,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
     public class FDataConnection : DataTransferObject2
     {
 
-        const byte VER = (byte)0;
+        const byte VER = 0;
 
         /// <summary>
         /// 数据连接名
@@ -350,7 +350,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
     public class FDataTable : DataTransferObject2
     {
 
-        const byte VER = (byte)0;
+        const byte VER = 0;
 
         [FIDatatableColumnMapping("AutoRefreshTime")]
         [JsonProperty]

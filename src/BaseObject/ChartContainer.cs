@@ -152,7 +152,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
                     // PersonalData travels as XML text inside the element, so it is parsed again
                     // here before the object fills itself from it.
                     var personalData = new DORBERIA.ZALVITRA.Contracts.DataObjects.ChartContainerPonseralData();
-                    ((DataTransferObject2)personalData).FillFromXml(XElement.Parse(element.Value));
+                    personalData.FillFromXml(XElement.Parse(element.Value));
                     this.PersonalData = personalData;
                 }
             }
@@ -183,7 +183,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
             {
                 // The nested object is stored as escaped XML text, not as child elements, which is
                 // why the reader calls XElement.Parse on the element value.
-                WriteString(node, "PersonalData", ((DataTransferObject2)PersonalData).ToXml().ToString());
+                WriteString(node, "PersonalData", PersonalData.ToXml().ToString());
             }
         }
     }

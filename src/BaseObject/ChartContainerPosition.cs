@@ -55,7 +55,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
             {
                 var name = item.Name.ToString();
                 if (IsEqual(name, "ChartContainerIID"))
-                    this.ChartContainerIID = (String)item.Value;
+                    this.ChartContainerIID = item.Value;
                 else if (IsEqual(name, "ContainerHeight"))
                     this.ContainerHeight = Convert.ToInt32(item.Value);
                 else if (IsEqual(name, "ContainerLeft"))
@@ -67,9 +67,9 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
                 else if (IsEqual(name, "ContainerZIndex"))
                     this.ContainerZIndex = Convert.ToInt32(item.Value);
                 else if (IsEqual(name, "IID"))
-                    this.IID = (String)item.Value;
+                    this.IID = item.Value;
                 else if (IsEqual(name, "UserIID"))
-                    this.UserIID = (String)item.Value;
+                    this.UserIID = item.Value;
             }
         }
 

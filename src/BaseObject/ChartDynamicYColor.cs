@@ -54,17 +54,17 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
             {
                 var name = item.Name.ToString();
                 if (IsEqual(name, "IID"))
-                    this.IID = (String)item.Value;
+                    this.IID = item.Value;
                 else if (IsEqual(name, "MaxValue"))
                     this.MaxValue = Convert.ToDecimal(item.Value, System.Globalization.CultureInfo.InvariantCulture);
                 else if (IsEqual(name, "MinValue"))
                     this.MinValue = Convert.ToDecimal(item.Value, System.Globalization.CultureInfo.InvariantCulture);
                 else if (IsEqual(name, "ProportionIID"))
-                    this.ProportionIID = (String)item.Value;
+                    this.ProportionIID = item.Value;
                 else if (IsEqual(name, "BackColor"))
-                    this.BackColor = (String)item.Value;
+                    this.BackColor = item.Value;
                 else if (IsEqual(name, "ForeColor"))
-                    this.ForeColor = (String)item.Value;
+                    this.ForeColor = item.Value;
                 else if (IsEqual(name, "OrderIndex"))
                     this.OrderIndex = Convert.ToInt32(item.Value);
             }

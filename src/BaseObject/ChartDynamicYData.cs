@@ -49,17 +49,17 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
             {
                 var name = item.Name.ToString();
                 if (IsEqual(name, "ChartIID"))
-                    this.ChartIID = (String)item.Value;
+                    this.ChartIID = item.Value;
                 else if (IsEqual(name, "ColIndex"))
                     this.ColIndex = Convert.ToInt32(item.Value);
                 else if (IsEqual(name, "IID"))
-                    this.IID = (String)item.Value;
+                    this.IID = item.Value;
                 else if (IsEqual(name, "RowIndex"))
                     this.RowIndex = Convert.ToInt32(item.Value);
                 else if (IsEqual(name, "XValue"))
-                    this.XValue = (String)item.Value;
+                    this.XValue = item.Value;
                 else if (IsEqual(name, "YField"))
-                    this.YField = (String)item.Value;
+                    this.YField = item.Value;
                 else if (IsEqual(name, "YValue"))
                     this.YValue = Convert.ToDecimal(item.Value, System.Globalization.CultureInfo.InvariantCulture);
             }

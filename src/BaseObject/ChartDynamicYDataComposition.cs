@@ -38,11 +38,11 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
             {
                 var name = item.Name.ToString();
                 if (IsEqual(name, "ChartIID"))
-                    this.ChartIID = (String)item.Value;
+                    this.ChartIID = item.Value;
                 else if (IsEqual(name, "IID"))
-                    this.IID = (String)item.Value;
+                    this.IID = item.Value;
                 else if (IsEqual(name, "XStructure"))
-                    this.XStructure = (String)item.Value;
+                    this.XStructure = item.Value;
             }
         }
 

@@ -46,15 +46,15 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
             {
                 var name = item.Name.ToString();
                 if (IsEqual(name, "IID"))
-                    this.IID = (String)item.Value;
+                    this.IID = item.Value;
                 else if (IsEqual(name, "SourceYCaption"))
-                    this.SourceYCaption = (String)item.Value;
+                    this.SourceYCaption = item.Value;
                 else if (IsEqual(name, "TargetYCaption"))
-                    this.TargetYCaption = (String)item.Value;
+                    this.TargetYCaption = item.Value;
                 else if (IsEqual(name, "ChartIID"))
-                    this.ChartIID = (String)item.Value;
+                    this.ChartIID = item.Value;
                 else if (IsEqual(name, "Visible"))
-                    this.Visible = (String)item.Value == "1";
+                    this.Visible = item.Value == "1";
                 else if (IsEqual(name, "OrderIndex"))
                     this.OrderIndex = Convert.ToInt32(item.Value);
             }

@@ -72,21 +72,21 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
             {
                 var name = item.Name.ToString();
                 if (IsEqual(name, "IID"))
-                    this.IID = (String)item.Value;
+                    this.IID = item.Value;
                 else if (IsEqual(name, "ChartIID"))
-                    this.ChartIID = (String)item.Value;
+                    this.ChartIID = item.Value;
                 else if (IsEqual(name, "ColumnURL"))
-                    this.ColumnURL = (String)item.Value;
+                    this.ColumnURL = item.Value;
                 else if (IsEqual(name, "OrderIndex"))
                     this.OrderIndex = Convert.ToInt32(item.Value);
                 else if (IsEqual(name, "SendAuthentication"))
                     this.SendAuthentication = Convert.ToInt32(item.Value);
                 else if (IsEqual(name, "ColumnHeader"))
-                    this.ColumnHeader = (String)item.Value;
+                    this.ColumnHeader = item.Value;
                 else if (IsEqual(name, "ColumnTitle"))
-                    this.ColumnTitle = (String)item.Value;
+                    this.ColumnTitle = item.Value;
                 else if (IsEqual(name, "DestChartIID"))
-                    this.DestChartIID = (String)item.Value;
+                    this.DestChartIID = item.Value;
                 else if (IsEqual(name, "Type"))
                 {
                     // Any integer is cast to the enum without a range check, so unknown values

@@ -41,13 +41,13 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
             {
                 var name = item.Name.ToString();
                 if (IsEqual(name, "IID"))
-                    this.IID = (String)item.Value;
+                    this.IID = item.Value;
                 else if (IsEqual(name, "LanguageCode"))
-                    this.LanguageCode = (String)item.Value;
+                    this.LanguageCode = item.Value;
                 else if (IsEqual(name, "ColumnHeader"))
-                    this.ColumnHeader = (String)item.Value;
+                    this.ColumnHeader = item.Value;
                 else if (IsEqual(name, "ColumnTitle"))
-                    this.ColumnTitle = (String)item.Value;
+                    this.ColumnTitle = item.Value;
             }
         }
 

@@ -169,7 +169,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
         protected override void OnXmlSerialize(XElement node)
         {
             base.OnXmlSerialize(node);
-            WriteString(node, "VER", ((byte)VER).ToString());
+            WriteString(node, "VER", VER.ToString());
             WriteString(node, "IID", this.IID);
             WriteString(node, "ScheduleName", this.ScheduleName);
             WriteString(node, "ConnectionIID", this.ConnectionIID);

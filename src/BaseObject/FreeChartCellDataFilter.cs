@@ -18,7 +18,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
 		/// Written out as the VER element. OnXmlDeserialize has no branch for it, so reading
 		/// ignores it.
 		/// </summary>
-		private const byte VER = (byte)0;
+		private const byte VER = 0;
 		[FIDatatableColumnMapping("ChartIID")]
 		[JsonProperty]
 		public string ChartIID {get; set;}

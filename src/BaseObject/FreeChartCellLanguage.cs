@@ -15,7 +15,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
 		/// <summary>
 		/// Emitted as VER on write. Reading has no branch for it and skips it.
 		/// </summary>
-		private const byte VER = (byte)0;
+		private const byte VER = 0;
 		[FIDatatableColumnMapping("IID")]
 		[JsonProperty]
 		public string IID {get; set;}

@@ -14,7 +14,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
 	[JsonObject]
 	public class FreeChartColumn : DataTransferObject2
 	{
-		private const byte VER = (byte)0;
+		private const byte VER = 0;
 		/// <summary>
 		/// These defaults survive deserialization for any element absent from the XML, because
 		/// reading only assigns what it finds.

@@ -14,7 +14,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
 	[JsonObject]
 	public class FreeChartRow : DataTransferObject2
 	{
-		private const byte VER = (byte)0;
+		private const byte VER = 0;
 		/// <summary>
 		/// Defaults apply whenever the XML omits an element, since deserialization only overwrites
 		/// the names it meets.

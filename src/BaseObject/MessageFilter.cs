@@ -87,7 +87,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
         protected override void OnXmlSerialize(XElement node)
         {
             base.OnXmlSerialize(node);
-            WriteString(node, "VER", ((byte)VER).ToString());
+            WriteString(node, "VER", VER.ToString());
             WriteInteger(node, "Enabled", this.Enabled);
             WriteString(node, "FieldName", this.FieldName);
             WriteString(node, "IID", this.IID);

@@ -136,7 +136,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
             if (DefaultUserGroup != null)
             {
                 XElement de = new XElement("DefaultUserGroup");
-                node.Add((XObject)de);
+                node.Add(de);
 
                 foreach (String str in DefaultUserGroup)
                 {
@@ -149,7 +149,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BaseObject
             if (UserGroups != null)
             {
                 XElement ug = new XElement("UserGroups");
-                node.Add((XObject)ug);
+                node.Add(ug);
 
                 foreach (String str in UserGroups)
                 {

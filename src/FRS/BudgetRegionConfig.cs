@@ -92,7 +92,7 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.FRS
         protected override void OnXmlSerialize(XElement node)
         {
             base.OnXmlSerialize(node);
-            WriteString(node, "VER", ((byte)VER).ToString());
+            WriteString(node, "VER", VER.ToString());
             WriteString(node, "BudgetIID", BudgetIID);
             WriteString(node, "BudgetCellIID", BudgetCellIID);
             WriteString(node, "DepartmentID", DepartmentID);

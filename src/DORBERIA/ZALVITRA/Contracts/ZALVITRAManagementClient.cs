@@ -346,7 +346,7 @@ namespace DORBERIA.ZALVITRA.Contracts
         /// </summary>
         public object GetCommunityList(string isShare, string selectShare, string objeGroup, string groupIID)
         {
-            return (object[])Invoke_<object[]>("GetCommunityList", isShare, selectShare, objeGroup, groupIID);
+            return Invoke_<object[]>("GetCommunityList", isShare, selectShare, objeGroup, groupIID);
         }
         public void StopOrAddSharing(string isShare, string objectName, string stopShareingIID)
         {
