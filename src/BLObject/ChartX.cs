@@ -40,13 +40,12 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
             {
                 // Same encoding as in ChartY: mask 240 with bit 32 inverted, so Flags 0 reads as
                 // SF_Name-free bit 32 set.
-                EShowFlags flags = (EShowFlags)(((this.Flags & 240) ^ (int)32));
-                return flags;
+                return (EShowFlags)((this.Flags & 240) ^ (int)EShowFlags.SF_Name);
             }
             set
             {
                 // Inverts bit 32 back on write; any bits of value outside mask 240 are dropped.
-                this.Flags = (this.Flags & ~240) | (((int)value ^ 32) & 240);
+                this.Flags = (this.Flags & ~240) | (((int)value ^ (int)EShowFlags.SF_Name) & 240);
             }
         }
 

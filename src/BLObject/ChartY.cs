@@ -81,14 +81,13 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
             {
                 // Only bits in mask 240 are kept, and bit 32 is inverted. A cleared bit 32 in
                 // Flags reads as set: Flags 0 gives 32, Flags 32 gives 0.
-                EShowFlags flags = (EShowFlags)(((this.Flags & 240) ^ (int)32));
-                return flags;
+                return (EShowFlags)((this.Flags & 240) ^ (int)EShowFlags.SF_Name);
             }
             set
             {
                 // Inverts bit 32 again so that a write followed by a read returns the same value;
                 // bits outside mask 240 in value are dropped.
-                this.Flags = (this.Flags & ~240) | (((int)value ^ 32) & 240);
+                this.Flags = (this.Flags & ~240) | (((int)value ^ (int)EShowFlags.SF_Name) & 240);
             }
         }
 

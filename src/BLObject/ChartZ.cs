@@ -31,14 +31,13 @@ namespace DORBERIA.ZALVITRA.Contracts.DataObjects.BLObject
             get
             {
                 // Same Flags encoding as ChartX and ChartY: mask 240, bit 32 inverted.
-                EShowFlags flags = (EShowFlags)(((this.Flags & 240) ^ (int)32));
-                return flags;
+                return (EShowFlags)((this.Flags & 240) ^ (int)EShowFlags.SF_Name);
             }
             set
             {
                 // value is XORed with 32 before masking, so the getter returns the same value
                 // after a write.
-                this.Flags = (this.Flags & ~240) | (((int)value ^ 32) & 240);
+                this.Flags = (this.Flags & ~240) | (((int)value ^ (int)EShowFlags.SF_Name) & 240);
             }
         }
 
