@@ -106,8 +106,7 @@ namespace DORBERIA.ZALVITRA.Contracts
                     // holding an ExtendedObj of a type the serializer does not know, ends in the
                     // catch and yields null.
                     DataContractSerializer serializer = new DataContractSerializer(typeof(ObjectChangedMessage));
-                    ObjectChangedMessage t = serializer.ReadObject(ms) as ObjectChangedMessage;
-                    return t;
+                    return serializer.ReadObject(ms) as ObjectChangedMessage;
                 }
             }
             catch
